@@ -61,5 +61,16 @@ namespace ComplexCharacters.ModCampaignBehavior
         /// </summary>
         [SaveableField(3)]
         private Dictionary<Hero, LordAmbition> _lordAmbitions = new Dictionary<Hero, LordAmbition>();
+
+        public override void RegisterEvents()
+        {
+        }
+
+        public override void SyncData(IDataStore dataStore)
+        {
+            dataStore.SyncData("_encounterMemory", ref _encounterMemory);
+            dataStore.SyncData("_heroDefeatCount", ref _heroDefeatCount);
+            dataStore.SyncData("_lordAmbitions", ref _lordAmbitions);
+        }
     }
 }

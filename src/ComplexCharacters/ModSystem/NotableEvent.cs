@@ -17,8 +17,17 @@ namespace ComplexCharacters.ModSystem
         /// <summary>
         /// Not saveable itself; only the int backing fields below are written to the save.
         /// </summary>
-        public NotableEventType eventType { get; set; }
-        public NotableEventRelationType relationType { get; set; }
+        public NotableEventType eventType
+        {
+            get { return (NotableEventType)_eventType; }
+            set { _eventType = (int)value; }
+        }
+
+        public NotableEventRelationType relationType
+        {
+            get { return (NotableEventRelationType)_relationType; }
+            set { _relationType = (int)value; }
+        }
 
         /// <summary>
         /// Stores NotableEventRelationType as its int value: 1, 0 or -1.
